@@ -5,8 +5,8 @@ using UnityEngine.SceneManagement;
 // ボールの挙動を制御するクラス
 public class Ball : MonoBehaviour
 {
-    // 開始時の処理
     public int blockCt=25;
+    // 開始時の処理
     private void Start()
     {
         Reset();
@@ -30,7 +30,7 @@ public class Ball : MonoBehaviour
     {
         Rigidbody2D r_body = gameObject.GetComponent<Rigidbody2D>();
 
-        // キャンバスの
+        // キャンバスのコンポーネントを取得する
         Canvas canvas = GetComponentInParent<Canvas>();
 
         r_body.velocity = new Vector2(1, 1).normalized * 640 * canvas.transform.localScale.x;
